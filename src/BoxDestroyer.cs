@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class BoxDestroyer : MonoBehaviour {
+	BoxScript b;
+	// Use this for initialization
+	void Start () {
+		// Requires a parent carrying BoxScript; a missing one throws here.
+		b = gameObject.transform.parent.GetComponent<BoxScript>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (b.hit) {
+			Destroy (gameObject);
+		}
+	}
+	
+	/// <summary>
+	/// Unity only calls OnTriggerEnter2D with a capital D, so this spelling never runs as a trigger
+	/// callback.
+	/// </summary>
+	void OnTriggerEnter2d(Collider2D collider){
+		if(collider.gameObject.tag =="box" ||collider.gameObject.tag =="box2"||collider.gameObject.tag =="ground"||collider.gameObject.tag =="player"){
+			Destroy(collider);
+		}
+	}
+}

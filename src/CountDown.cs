@@ -1,0 +1,68 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Floating text that grows, fades through alpha b and removes itself after DestroyTime.
+/// </summary>
+public class CountDown : MonoBehaviour
+{
+	Text txt;
+	  public float DestroyTime = 2f;
+	 float g = 1;
+	 float b = 1;
+	 public float ChangeSpeed = 1f;
+	 float bDirection;
+	 float gDirection;
+	
+	 public bool ifred;
+	 public bool iforange ;
+	 public bool ifyellow;
+	 public bool ifblack;
+	
+	void Start()
+	{ 
+		GameObject cav = GameObject.Find("Canvas");
+		// Reparented under Canvas so a Text component can render.
+		gameObject.transform.parent = cav.transform;
+		
+		Invoke("destroy", DestroyTime);
+		txt = gameObject.GetComponent<Text>();
+	}
+	 void Update () {
+      // Alpha falls by ChangeSpeed per second. At speed 1 it reaches 0 after 1 s, so with
+      // DestroyTime 2 the text is invisible for its last second.
+      b -= Time.deltaTime * ChangeSpeed;
+
+         Vector3 sc = transform.localScale;
+		 sc.x += Time.deltaTime * ChangeSpeed;
+		 sc.y += Time.deltaTime * ChangeSpeed;
+	     transform.localScale = sc;
+
+      // Each colour flag overwrites the previous one, so the last true flag in this order wins.
+      if (ifred == true)
+      {
+	      txt.color = new Color(1, 0f, 0, b);
+      }
+
+      if (iforange == true)
+      {
+	      txt.color = new Color(1, (148/255f), 0, b);
+      }
+      if (ifyellow == true)
+      {
+	      txt.color = new Color(236/255f, 1, 0, b);
+      }
+      if (ifblack == true)
+      {
+	      txt.color = new Color(0, 0, 0, b);
+      }
+   
+	 
+
+   }
+
+    void destroy()
+	{
+		Destroy(gameObject);
+	}
+}

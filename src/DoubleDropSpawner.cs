@@ -1,0 +1,239 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Spawns two crates per cycle in two distinct random columns, each warned one second before it
+/// drops. The full-row patterns are tied to count values of 1000 and 2000.
+/// </summary>
+public class DoubleDropSpawner : MonoBehaviour 
+{
+    public int BoxNumber=1;
+    public GameObject warning;
+    public GameObject box;
+	public GameObject bomb;
+
+    /// <summary>
+    /// Eight column centres, 15 units apart. randomvoid relies on every one of them being greater
+    /// than 8.
+    /// </summary>
+    private float Xone = 143f;
+    private float Xtwo = 158f;
+    private float Xthree = 173f;
+    private float Xfour = 188f;
+    private float Xfive = 203f;
+    private float Xsix = 218f;
+    private float Xseven = 233f;
+    private float Xeight = 248f;
+
+    private float Ywarning = 193f;
+    private float Yone = 243f;
+    private float Ytwo = 258f;
+    private float Ythree = 273f;
+    private float Yfour = 288f;
+    private float Yfive = 303f;
+    private float Ysix = 218f;
+    private float Yseven = 333f;
+    private float Yeight = 248f;
+
+    private float Rx;
+    private float Rx1;
+    private float Rx2;
+    private float Rx3;
+    private int Ry;
+
+    private bool start;
+
+    private int offset=12;
+
+    private int count=0;
+
+
+				
+	void Start()
+	{
+		box = (GameObject)Resources.Load("prefab/Box2", typeof(GameObject));
+        warning = (GameObject)Resources.Load("prefab/Warning", typeof(GameObject));
+		bomb = (GameObject)Resources.Load("prefab/Bomb", typeof(GameObject));
+
+		StartCoroutine ("row1", 7f);
+}
+
+	/// <summary>
+	/// One cycle is warning, then a 1 s pause, then the drop, then a 2 s restart delay. The 7 s
+	/// lead-in applies to the first cycle only.
+	/// </summary>
+	IEnumerator row1(float someParameter)
+	{
+
+
+
+
+
+        if (start==false)
+        {
+            start = true;
+            yield return new WaitForSeconds(7f);
+
+        }
+
+
+
+
+        // The gap is at columns five and six.
+        if (count==2000)
+        {
+
+            Instantiate(warning, new Vector3(Xone, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xtwo, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xthree, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfour, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xseven, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xeight, Ywarning, 1f), transform.rotation);
+
+        }
+
+        // The gap is at columns two and three. Its drop branch resets count to 0.
+        if (count==1000)
+        {
+
+            Instantiate(warning, new Vector3(Xone, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfour, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfive, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xsix, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xseven, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xeight, Ywarning, 1f), transform.rotation);
+
+        }
+
+
+
+
+        // Both random warnings are spawned on every cycle, including row cycles.
+        randomvoid();
+        Rx1 = Rx;
+        Instantiate(warning, new Vector3(Rx1, Ywarning, 1f), transform.rotation);
+
+
+        randomvoid();
+
+        Rx2 = Rx;
+
+        // Rerolls until the second column differs from the first, so two crates never share a
+        // column. With 8 columns, each reroll has a 7 in 8 chance of ending the loop.
+        while (Rx2==Rx1)
+        {
+            randomvoid();
+
+            Rx2 = Rx;
+        }
+
+        Instantiate(warning, new Vector3(Rx2, Ywarning, 1f), transform.rotation);
+
+
+
+
+
+        // This is the player's reaction time between the warnings and the drop.
+        yield return new WaitForSeconds(1f);
+
+
+
+
+        if (count==2000)
+        {
+            Instantiate(box, new Vector3(Xone, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Yeight, 1f), transform.rotation);
+        }
+
+        if (count==1000)
+        {
+            Instantiate(box, new Vector3(Xone, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Yeight, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Yeight, 1f), transform.rotation);
+            count = 0;
+
+        }
+
+
+
+
+
+        if (count!=1000 && count!=2000)
+        {
+            Instantiate(box, new Vector3(Rx1, Yone, 1f), transform.rotation);
+            Instantiate(box, new Vector3(Rx2, Yone, 1f), transform.rotation);
+        }
+
+        count++;
+
+        // The next cycle is started by Invoke rather than a loop, so each cycle is a fresh
+        // coroutine.
+        Invoke("row1void", 2f);
+	}
+
+    void row1void()
+    {
+
+        StartCoroutine("row1", 5f);
+
+    }
+
+
+
+
+
+    /// <summary>
+    /// Random.Range with ints excludes the upper bound, so it yields 1 to 8. Each value is replaced
+    /// by its column centre, for example 5 becomes 203. The centres are all at least 143, so no
+    /// later check can match again.
+    /// </summary>
+    void randomvoid()
+    {
+        Rx = Random.Range(1, 9);
+
+        if (Rx == 1)
+        {
+            Rx = Xone;
+        }
+        if (Rx == 2)
+        {
+            Rx = Xtwo;
+        }
+        if (Rx == 3)
+        {
+            Rx = Xthree;
+        }
+        if (Rx == 4)
+        {
+            Rx = Xfour;
+        }
+        if (Rx == 5)
+        {
+            Rx = Xfive;
+        }
+        if (Rx == 6)
+        {
+            Rx = Xsix;
+        }
+        if (Rx == 7)
+        {
+            Rx = Xseven;
+
+        }
+        if (Rx == 8)
+        {
+            Rx = Xeight;
+
+        }
+
+
+    }
+
+}

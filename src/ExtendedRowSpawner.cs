@@ -1,0 +1,256 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+public class ExtendedRowSpawner : MonoBehaviour {
+
+	public GameObject warning;
+	public GameObject box;
+	public GameObject bomb;
+	private float Rx;
+	private float Rx1;
+	private float Rx2;
+	private float Rx3;
+	private float Rx4;
+	private float Rx5;
+
+	private float Rx6;
+	private float Rx7;
+	private float Rx8;
+	private int Ry;
+	private bool start;
+
+	private int count;
+
+	public int BoxNumber = 1;
+
+	private float Xone = 143;
+	private float Xtwo = 158;
+	private float Xthree = 173;
+	private float Xfour = 188;
+	private float Xfive = 203;
+	private float Xsix = 218;
+	private float Xseven = 233;
+	private float Xeight = 248;
+	//______________________
+	private float Ywarning = 193;
+	private float Yone = 243;
+	private float Ytwo = 258;
+	private float Ythree = 273;
+	private float Yfour = 288;
+	private float Yfive = 303;
+	private float Ysix = 218;
+	private float Yseven = 333;
+	private float Yeight = 248;
+	//________________________
+	private int offset = 12;
+
+	// Use this for initialization
+	void  Start (){
+
+		box = (GameObject)Resources.Load ("prefab/Box3", typeof(GameObject));
+		warning = (GameObject)Resources.Load ("prefab/Warning", typeof(GameObject));
+		bomb = (GameObject)Resources.Load ("prefab/Bomb", typeof(GameObject));
+
+
+		StartCoroutine ("row1", 7f);
+
+	}
+
+	/// <summary>
+	/// Runs one round: warnings, a one-second wait, then two boxes at Rx1 and Rx4. Only the first
+	/// call waits seven seconds; the float argument is never read.
+	/// </summary>
+	IEnumerator row1 (float someParameter) {
+
+		if(start != true){
+
+			start = true;
+
+			yield return new WaitForSeconds (7);
+		}
+
+		if(count == 500){
+			Instantiate (warning, new Vector3 (Xone, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xtwo, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xthree, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xfour, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xseven, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xeight, Ywarning, 1), transform.rotation);
+		}
+
+
+
+		if(count == 900){
+			Instantiate (warning, new Vector3 (Xone, Ywarning, 1), transform.rotation);
+
+			Instantiate (warning, new Vector3 (Xfour, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xfive, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xsix, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xseven, Ywarning, 1), transform.rotation);
+			Instantiate (warning, new Vector3 (Xeight, Ywarning, 1), transform.rotation);
+
+		}
+
+
+		if(count != 500 && count != 900){
+			
+			randomvoid ();
+			Rx1 = Rx;
+
+			Instantiate (warning, new Vector3 (Rx1, Ywarning, 1), transform.rotation);
+
+			// A second random column is rolled here. It is checked against the other picks further
+			// down.
+			randomvoid ();
+			Rx4 = Rx;
+
+
+		}
+
+		randomvoid ();
+		Rx2 = Rx;
+
+		while(Rx2 == Rx1){
+
+			randomvoid ();
+			Rx2 = Rx;
+
+		}
+
+
+		randomvoid ();
+		Rx3 = Rx;
+
+		// Keeps Rx3 distinct from both Rx1 and Rx2, so the two bombs never share a column with
+		// each other or with the first box.
+		while(Rx3 == Rx1 || Rx3 == Rx2){
+
+			randomvoid ();
+			Rx3 = Rx;
+
+
+		}
+
+		// Rerolls Rx4 until it differs from the other three columns. A warning is spawned for
+		// every reroll.
+		while(Rx4 == Rx1 || Rx4 == Rx2 || Rx4 == Rx3){
+
+			randomvoid ();
+			Rx4 = Rx;
+
+			Instantiate (warning, new Vector3 (Rx4, Ywarning, 1), transform.rotation);
+
+
+		}
+		//____________________________________________________________________
+		if(count == 5 || count == 1){
+			Instantiate (bomb, new Vector3 (Rx2, Yeight, 1), transform.rotation);
+			Instantiate (bomb, new Vector3 (Rx3, Yeight, 1), transform.rotation);
+		}
+		// The reset happens before the drop and the increment follows it. So the count after round
+		// 5 becomes 1, and bombs recur every four rounds.
+		if(count == 5){
+			count = 0;
+		}
+		//____________________________________________________________________
+
+
+
+
+
+		yield return new WaitForSeconds (1f);
+		//_________________________________________
+		if(count == 500){
+			Instantiate (box, new Vector3 (Xone, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xtwo, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xthree, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xfour, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xseven, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xeight, Yeight, 1), transform.rotation);
+
+
+		}
+
+
+
+		if(count == 900){
+			Instantiate (box, new Vector3 (Xone, Yeight, 1), transform.rotation);
+
+			Instantiate (box, new Vector3 (Xfour, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xfive, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xsix, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xseven, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Xeight, Yeight, 1), transform.rotation);
+			//____________________________________________________________________
+			count = 0;
+			//____________________________________________________________________
+
+		}
+
+
+		if(count != 500 && count != 900){
+
+			Instantiate (box, new Vector3 (Rx1, Yeight, 1), transform.rotation);
+			Instantiate (box, new Vector3 (Rx4, Yeight, 1), transform.rotation);
+
+
+		}
+		//_________________________________________
+
+
+
+
+		count++;
+		// The next round starts half a second after the drop.
+		Invoke ("row1void", .5f);
+	}
+
+	void  row1void (){
+
+		StartCoroutine ("row1", 5f);
+	}
+
+	/// <summary>
+	/// Maps a roll of 1 to 8 to that column's x position and leaves it in Rx. The checks run one
+	/// after another without else, which works because the mapped values are at least 143 and never
+	/// match a later index.
+	/// </summary>
+	void randomvoid (){
+
+		Rx = UnityEngine.Random.Range (1, 9);
+
+		if(Rx == 1){
+			Rx = Xone;
+		}
+		if(Rx == 2){
+			Rx = Xtwo;
+		}
+		if(Rx == 3){
+			Rx = Xthree;
+		}
+		if(Rx == 4){
+			Rx = Xfour;
+		}
+		if(Rx == 5){
+			Rx = Xfive;
+		}
+		if(Rx == 6){
+			Rx = Xsix;
+		}
+		if(Rx == 7){
+			Rx = Xseven;
+		}
+		if(Rx == 8){
+			Rx = Xeight;
+		}
+
+
+
+
+	}
+
+}

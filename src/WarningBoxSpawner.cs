@@ -1,0 +1,92 @@
+using System;
+using UnityEngine;
+
+public class WarningBoxSpawner : MonoBehaviour
+{
+    public GameObject warning;
+
+    public GameObject box;
+
+    private bool start;
+
+    private float Xone = 143f;
+
+    private float Xtwo = 158f;
+
+    private float Xthree = 173f;
+
+    private float Xfour = 188f;
+
+    private float Xfive = 203f;
+
+    private float Xsix = 218f;
+
+    private float Xseven = 233f;
+
+    private float Xeight = 248f;
+
+    private float Ywarning = 193f;
+
+    private float Yone = 243f;
+
+    private float Ytwo = 258f;
+
+    private float Ythree = 273f;
+
+    private float Yfour = 288f;
+
+    private float Yfive = 303f;
+
+    private float Ysix = 218f;
+
+    private float Yseven = 333f;
+
+    private float Yeight = 248f;
+
+    /// <summary>
+    /// Both prefabs are loaded from Resources by path, so values set in the Inspector are
+    /// overwritten and the files must stay under Resources/prefab.
+    /// </summary>
+    private void Start()
+    {
+        box = (GameObject)Resources.Load("prefab/Box1", typeof(GameObject));
+        warning = (GameObject)Resources.Load("prefab/Warning", typeof(GameObject));
+        base.StartCoroutine("row1", 7f);
+    }
+
+    /// <summary>
+    /// After the first delay, one cycle is a warning, 2s until the boxes drop, then 1s before the
+    /// next cycle: a box every 3s, with the first at about 9s.
+    /// </summary>
+    private System.Collections.IEnumerator row1(float someParameter)
+    {
+        // The flag makes only the first run wait 7s; restarts through row1void skip the delay.
+        if (!this.start)
+        {
+            this.start = true;
+            yield return new WaitForSeconds(7f);
+        }
+        UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xone, this.Ywarning, 1f), base.transform.rotation);
+        // This check and the one before the boxes run 2s apart, so near the 15s mark one can pass
+        // while the other fails.
+        if (Time.timeSinceLevelLoad > 15f)
+        {
+            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Yone, 2f), base.transform.rotation);
+        }
+        yield return new WaitForSeconds(2f);
+        UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yone, 2f), base.transform.rotation);
+        if (Time.timeSinceLevelLoad > 15f)
+        {
+            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yone, 2f), base.transform.rotation);
+        }
+        // Invoke and StartCoroutine use method names as strings, so renaming row1 or row1void
+        // breaks the loop without a compile error.
+        base.Invoke("row1void", 1f);
+        yield break;
+    }
+
+    private void row1void()
+    {
+        base.StartCoroutine("row1", 4f);
+    }
+}
