@@ -14,7 +14,7 @@ public class MusicScript : MonoBehaviour {
 	{	  
 		 aud = gameObject.GetComponent<AudioSource>();	
 	
-		 player = GameObject.Find("Player");
+		 player = GameObject.Find("Player(Clone)");
 		
 		  plc = player.GetComponent<PlayerControll>();
 	}
