@@ -15,11 +15,7 @@ public class BoxDestroyer : MonoBehaviour {
 		}
 	}
 	
-	/// <summary>
-	/// Unity only calls OnTriggerEnter2D with a capital D, so this spelling never runs as a trigger
-	/// callback.
-	/// </summary>
-	void OnTriggerEnter2d(Collider2D collider){
+	void OnTriggerEnter2D(Collider2D collider){
 		if(collider.gameObject.tag =="box" ||collider.gameObject.tag =="box2"||collider.gameObject.tag =="ground"||collider.gameObject.tag =="player"){
 			Destroy(collider);
 		}
