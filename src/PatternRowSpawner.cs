@@ -145,12 +145,6 @@ public class PatternRowSpawner : MonoBehaviour {
             Instantiate(bomb, new Vector3(Rx3, Yeight, 1), transform.rotation);
 
         }
-        // Resetting here makes the checks below see 0, so cycle 5 drops the random pair, not the
-        // fixed six, and count never reaches 9.
-        if (count==5)
-        {
-            count = 0;
-        }
 
 
 
