@@ -5,7 +5,7 @@ namespace UnityEngine.UI
 	public class Text : Component
 	{
 		public string text { get; set; }
-		public Color color { get; set; } = new Color(0, 0, 0, 1);
+		public Color color { get; set; }
 	}
 
 	public class Button : Component
