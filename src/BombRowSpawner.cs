@@ -132,16 +132,16 @@ public class BombRowSpawner : MonoBehaviour {
 
 		}
 
-		// Rerolls Rx4 until it differs from Rx1, Rx2 and Rx3. A warning is spawned on each reroll.
+		// Rerolls Rx4 until it differs from Rx1, Rx2 and Rx3, then warns its column.
 		while(Rx4 == Rx1 || Rx4 == Rx2 || Rx4 == Rx3){
 
 			randomvoid ();
 			Rx4 = Rx;
 
-			Instantiate (warning, new Vector3 (Rx4, Ywarning, 1), transform.rotation);
-
 
 		}
+
+		Instantiate (warning, new Vector3 (Rx4, Ywarning, 1), transform.rotation);
 		//____________________________________________________________________
 		if(count == 5 || count == 1){
 			Instantiate (bomb, new Vector3 (Rx2, Yeight, 1), transform.rotation);

@@ -41,11 +41,11 @@ public class BombWaveSpawner : MonoBehaviour
 
     private float Yfive = 303f;
 
-    private float Ysix = 218f;
+    private float Ysix = 318f;
 
     private float Yseven = 333f;
 
-    private float Yeight = 248f;
+    private float Yeight = 348f;
 
     private int offset = 12;
 

@@ -160,12 +160,7 @@ public class DoubleDropSpawner : MonoBehaviour
             count = 0;
 
         }
-
-
-
-
-
-        if (count!=1000 && count!=2000)
+        else if (count!=2000)
         {
             Instantiate(box, new Vector3(Rx1, Yone, 1f), transform.rotation);
             Instantiate(box, new Vector3(Rx2, Yone, 1f), transform.rotation);

@@ -135,17 +135,16 @@ public class ExtendedRowSpawner : MonoBehaviour {
 
 		}
 
-		// Rerolls Rx4 until it differs from the other three columns. A warning is spawned for
-		// every reroll.
+		// Rerolls Rx4 until it differs from the other three columns, then warns its column.
 		while(Rx4 == Rx1 || Rx4 == Rx2 || Rx4 == Rx3){
 
 			randomvoid ();
 			Rx4 = Rx;
 
-			Instantiate (warning, new Vector3 (Rx4, Ywarning, 1), transform.rotation);
-
 
 		}
+
+		Instantiate (warning, new Vector3 (Rx4, Ywarning, 1), transform.rotation);
 		//____________________________________________________________________
 		if(count == 5 || count == 1){
 			Instantiate (bomb, new Vector3 (Rx2, Yeight, 1), transform.rotation);

@@ -168,9 +168,7 @@ public class FallingRowSpawner : MonoBehaviour {
 			//____________________________________________________________________
 
 		}
-
-
-		if(count != 5 && count != 9){
+		else if(count != 5){
 
 			Instantiate (box, new Vector3 (Rx1, Yeight, 1), transform.rotation);
 

@@ -34,9 +34,9 @@ public class FixedPatternSpawner : MonoBehaviour
 	private float Ythree = 273;
 	private float Yfour = 288;
 	private float Yfive = 303;
-	private float Ysix = 218;
+	private float Ysix = 318;
 	private float Yseven = 333;
-	private float Yeight = 248;
+	private float Yeight = 348;
 	private int offset = 12;
 
 
@@ -131,7 +131,7 @@ public class FixedPatternSpawner : MonoBehaviour
 			Instantiate(box, new Vector3(Xtwo, Ysix, 2), transform.rotation);
 			Instantiate(box, new Vector3(Xtwo, Yseven, 2), transform.rotation);
 		}
-		// Lifts the staircase far above the field, for example Yeight 248 + 1050 = 1298.
+		// Lifts the staircase far above the field, for example Yeight 348 + 1050 = 1398.
 		int hight = 1050;
 
 		// A diagonal of boxes: the lanes go right to left while the starting height rises.

@@ -30,9 +30,9 @@ public class FixedRowSpawnerOne : MonoBehaviour
 	float Ythree = 273;
 	float Yfour = 288;
 	float Yfive = 303;
-	float Ysix = 218;
+	float Ysix = 318;
 	float Yseven = 333;
-	float Yeight = 248;
+	float Yeight = 348;
 
 	int offset = 12;
 

@@ -50,15 +50,11 @@ public class ObstacleRowSpawnerA : MonoBehaviour
     private float Yfour = 288;
     private float Yfive = 303;
 
-    /// <summary>
-    /// Ysix (218) and Yeight (248) break the 15-step run that Yone to Yseven otherwise follow.
-    /// Patterns that use them put boxes lower than their order in the list suggests.
-    /// </summary>
-    private float Ysix = 218;
+    private float Ysix = 318;
 
     private float Yseven = 333;
 
-    private float Yeight = 248;
+    private float Yeight = 348;
 
     //value of difference
     int offset = 12;

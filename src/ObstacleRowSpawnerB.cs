@@ -45,14 +45,11 @@ public class ObstacleRowSpawnerB : MonoBehaviour
     private float Yfour = 288;
     private float Yfive = 303;
 
-    /// <summary>
-    /// Ysix (218) and Yeight (248) fall outside the 243-to-333 steps of the other rows.
-    /// </summary>
-    private float Ysix = 218;
+    private float Ysix = 318;
 
     private float Yseven = 333;
 
-    private float Yeight = 248;
+    private float Yeight = 348;
 
     //value of difference
     int offset = 12;

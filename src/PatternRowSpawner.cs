@@ -130,11 +130,14 @@ public class PatternRowSpawner : MonoBehaviour {
             Rx3 = Rx;
         }
 
-        // A warning is placed for every reroll of Rx4, so rejected columns also show a marker.
+        // Rx4 is rerolled until it is free, then warned on the random cycles.
         while (Rx4 == Rx1 || Rx4 == Rx2 || Rx4 == Rx3)
         {
             randomvoid();
             Rx4 = Rx;
+        }
+        if (count != 5 && count != 9)
+        {
             Instantiate(warning, new Vector3(Rx4, Ywarning, 1), transform.rotation);
         }
 
@@ -174,8 +177,7 @@ public class PatternRowSpawner : MonoBehaviour {
             count = 0;
 
         }
-
-        if (count != 5 && count != 9)
+        else if (count != 5)
         {
             Instantiate(box, new Vector3(Rx1, Yeight, 1), transform.rotation);
             Instantiate(box, new Vector3(Rx4, Yeight, 1), transform.rotation);

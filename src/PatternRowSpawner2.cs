@@ -34,9 +34,9 @@ public class PatternRowSpawner2 : MonoBehaviour
 	private float Ythree = 273;
 	private float Yfour = 288;
 	private float Yfive = 303;
-	private float Ysix = 218;
+	private float Ysix = 318;
 	private float Yseven = 333;
-	private float Yeight = 248;
+	private float Yeight = 348;
 	private int offset = 12;
 
 

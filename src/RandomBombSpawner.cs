@@ -135,9 +135,8 @@ public class RandomBombSpawner : MonoBehaviour {
 	}
 	
 	void randomvoid() {
-		// This draws any integer from 143 to 247, so the X is a free position across the eight
-		// column span. The 1 to 8 checks below do not match any value in that range.
-		Rx = Random.Range(143,248);
+		// This draws 1 to 8, since the maximum is excluded, and the checks below map it to its lane.
+		Rx = Random.Range(1,9);
 		if(Rx == 1) {
 			Rx = Xone;
 		}

@@ -205,8 +205,8 @@ public class RandomRowSpawner2 : MonoBehaviour
 	/// </summary>
 	void randomvoid()
 	{
-		// With int arguments Range excludes the maximum, so this yields 143 to 247.
-		Rx = Random.Range(143, 248);
+		// With int arguments Range excludes the maximum, so this yields 1 to 8, one per lane.
+		Rx = Random.Range(1, 9);
 		if (Rx == 1)
 		{
 			Rx = Xone;

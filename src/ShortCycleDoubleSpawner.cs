@@ -165,12 +165,7 @@ public class ShortCycleDoubleSpawner : MonoBehaviour
             count = 0;
 
         }
-
-
-
-
-
-        if (count!=6 && count!=9)
+        else if (count!=6)
         {
             Instantiate(box, new Vector3(Rx1, Yone, 1f), transform.rotation);
             Instantiate(box, new Vector3(Rx2, Yone, 1f), transform.rotation);

@@ -56,13 +56,14 @@ public class SimpleRowSpawner : MonoBehaviour {
 
 		Instantiate (warning, new Vector3 (Xfive, Ywarning, 1), transform.rotation);
 		Instantiate (warning, new Vector3 (Xone, Ywarning, 1), transform.rotation);
-		if(Time.timeSinceLevelLoad > 15){
-			Instantiate (warning, new Vector3 (Xtwo, Yone, 2), transform.rotation);
+		bool secondColumn = Time.timeSinceLevelLoad > 15;
+		if(secondColumn){
+			Instantiate (warning, new Vector3 (Xtwo, Ywarning, 1), transform.rotation);
 		}
 		yield return new WaitForSeconds (2f);
 		Instantiate (box, new Vector3 (Xfive, Yone, 2), transform.rotation);
 		Instantiate (box, new Vector3 (Xone, Yone, 2), transform.rotation);
-		if(Time.timeSinceLevelLoad > 15){
+		if(secondColumn){
 			Instantiate (box, new Vector3 (Xtwo, Yone, 2), transform.rotation);
 		}
 		// The next round starts one second after the drop, so the rounds repeat about every three

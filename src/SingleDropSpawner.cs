@@ -156,12 +156,7 @@ public class SingleDropSpawner : MonoBehaviour
             count = 0;
 
         }
-
-
-
-
-
-        if (count!=5 && count!=8)
+        else if (count!=5)
         {
             Instantiate(box, new Vector3(Rx, Yone, 1f), transform.rotation);  
         }

@@ -20,9 +20,9 @@ public class StairRowSpawner : MonoBehaviour {
 	private float Ythree = 273f;
 	private float Yfour  = 288f;
 	private float Yfive  = 303f;
-	private float Ysix   = 218f;
+	private float Ysix   = 318f;
 	private float Yseven = 333f;
-	private float Yeight = 248f;
+	private float Yeight = 348f;
 	// Use this for initialization
 	void Start () {
 		// Box1 is used here, not Box5 as in the random spawners.

@@ -179,12 +179,7 @@ public class TripleDropSpawner : MonoBehaviour
             count = 0;
 
         }
-
-
-
-
-
-        if (count!=600 && count!=900)
+        else if (count!=600)
         {
             Instantiate(box, new Vector3(Rx1, Yone, 1f), transform.rotation);
             Instantiate(box, new Vector3(Rx2, Yone, 1f), transform.rotation);

@@ -67,15 +67,16 @@ public class WarningBoxSpawner : MonoBehaviour
             yield return new WaitForSeconds(7f);
         }
         UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xone, this.Ywarning, 1f), base.transform.rotation);
-        // This check and the one before the boxes run 2s apart, so near the 15s mark one can pass
-        // while the other fails.
-        if (Time.timeSinceLevelLoad > 15f)
+        // The second column is decided once, before the 2s wait, so its box drops only under its
+        // warning.
+        bool secondColumn = Time.timeSinceLevelLoad > 15f;
+        if (secondColumn)
         {
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Yone, 2f), base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Ywarning, 1f), base.transform.rotation);
         }
         yield return new WaitForSeconds(2f);
         UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yone, 2f), base.transform.rotation);
-        if (Time.timeSinceLevelLoad > 15f)
+        if (secondColumn)
         {
             UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yone, 2f), base.transform.rotation);
         }

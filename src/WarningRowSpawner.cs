@@ -222,6 +222,8 @@ public class WarningRowSpawner : MonoBehaviour
 			             new Vector3 (Xsix+offset, Yeight, 1.0f), transform.rotation);
 			Instantiate (box,
 			             new Vector3 (Xseven+offset, Yeight, 1.0f), transform.rotation);
+			Instantiate (box,
+			             new Vector3 (Xeight+offset, Yeight, 1.0f), transform.rotation);
 		}
 		if (count == 1) {		
 			Instantiate (box,				
@@ -248,6 +250,8 @@ public class WarningRowSpawner : MonoBehaviour
 			             new Vector3 (Xsix+offset, Yeight, 1.0f), transform.rotation);
 			Instantiate (box,
 			             new Vector3 (Xseven+offset, Yeight, 1.0f), transform.rotation);
+			Instantiate (box,
+			             new Vector3 (Xeight+offset, Yeight, 1.0f), transform.rotation);
 		}
 		if (count == 3) {		
 			Instantiate (box,				
@@ -274,6 +278,8 @@ public class WarningRowSpawner : MonoBehaviour
 			             new Vector3 (Xsix+offset, Yeight, 1.0f), transform.rotation);
 			Instantiate (box,
 			             new Vector3 (Xseven+offset, Yeight, 1.0f), transform.rotation);
+			Instantiate (box,
+			             new Vector3 (Xeight+offset, Yeight, 1.0f), transform.rotation);
 		}
 		if (count == 5) {		
 			Instantiate (box,				
@@ -300,6 +306,8 @@ public class WarningRowSpawner : MonoBehaviour
 			             new Vector3 (Xfour+offset, Yeight, 1.0f), transform.rotation);
 			Instantiate (box,
 			             new Vector3 (Xseven+offset, Yeight, 1.0f), transform.rotation);
+			Instantiate (box,
+			             new Vector3 (Xeight+offset, Yeight, 1.0f), transform.rotation);
 		}
 		if (count == 7) {		
 			Instantiate (box,				

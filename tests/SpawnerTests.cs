@@ -42,6 +42,61 @@ public class SpawnerTests : Scene
 		Assert.NotEmpty(Clones("ox"));
 	}
 
+	[Theory]
+	[InlineData("BombRowSpawner")]
+	[InlineData("ExtendedRowSpawner")]
+	[InlineData("PatternRowSpawner")]
+	[InlineData("FallingRowSpawner")]
+	[InlineData("ShortCycleDoubleSpawner")]
+	[InlineData("SingleDropSpawner")]
+	[InlineData("RandomRowSpawner2")]
+	[InlineData("RandomBombSpawner")]
+	public void EachRoundDropsItsBoxesInTheLanesItWarnedAndNowhereElse(string name)
+	{
+		Add(new GameObject(name), typeof(GetPrefs).Assembly.GetType(name));
+		HashSet<GameObject> seen = new HashSet<GameObject>();
+		List<float> warned = null;
+		List<float> dropped = new List<float>();
+		int rounds = 0;
+		for (int frame = 0; frame < 2000; frame++)
+		{
+			Engine.Run(0.02f);
+			GameObject[] spawned = Object.FindObjectsOfType<GameObject>().Where(seen.Add).ToArray();
+			dropped.AddRange(spawned.Where(go => go.name.StartsWith("Box")).Select(go => go.transform.position.x));
+			float[] warnings = spawned.Where(go => go.name == "Warning(Clone)").Select(go => go.transform.position.x).ToArray();
+			if (warnings.Length > 0)
+			{
+				if (warned != null)
+				{
+					Assert.Equal(warned.OrderBy(x => x), dropped.OrderBy(x => x));
+					Assert.All(dropped, x => Assert.Contains(x, Lanes));
+					rounds++;
+				}
+				warned = warnings.ToList();
+				dropped = new List<float>();
+			}
+		}
+		Assert.True(rounds >= 10);
+	}
+
+	[Theory]
+	[InlineData("FixedPatternSpawner")]
+	[InlineData("FixedRowSpawnerOne")]
+	[InlineData("FixedRowSpawnerTwo")]
+	[InlineData("PatternRowSpawner2")]
+	[InlineData("StairRowSpawner")]
+	[InlineData("BombWaveSpawner")]
+	[InlineData("ObstacleRowSpawnerA")]
+	[InlineData("ObstacleRowSpawnerB")]
+	public void StackedBoxesStartOnTheRowsFifteenApartFromRowOne(string name)
+	{
+		Add(new GameObject(name), typeof(GetPrefs).Assembly.GetType(name));
+		Engine.Run(48f);
+		GameObject[] boxes = Clones("Box");
+		Assert.NotEmpty(boxes);
+		Assert.All(boxes, b => Assert.Equal(0f, (b.transform.position.y - 243f) % 15f));
+	}
+
 	static GameObject[] Clones(string part)
 	{
 		return Object.FindObjectsOfType<GameObject>().Where(go => go.name.Contains(part) && go.name.EndsWith("(Clone)")).ToArray();
