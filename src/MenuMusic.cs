@@ -24,10 +24,10 @@ public class MenuMusic : MonoBehaviour {
 	}
 	 void Start () {
 		
+	aud = gameObject.GetComponent<AudioSource>();	
+	mute = PlayerPrefs.GetInt("mute");
 	if(Time.time < 1f)
 		{	
-		aud = gameObject.GetComponent<AudioSource>();	
-		mute = PlayerPrefs.GetInt("mute");
 		
 		if(mute == 0)
 		{

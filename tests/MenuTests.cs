@@ -97,13 +97,16 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void MenuMusicStaysOffWhenMutedAndALaterMenusMusicDoesNotSurvive()
+	public void MenuMusicStaysOffWhenMutedAndALaterMenusMusicUnmutesButDoesNotSurvive()
 	{
 		PlayerPrefs.SetInt("mute", 1);
 		(AudioSource sound, MenuMusic first) = MenuMusicObject();
 		Engine.Run(5f);
 		Assert.False(sound.isPlaying);
-		MenuMusicObject();
+		(AudioSource laterSound, MenuMusic later) = MenuMusicObject();
+		Engine.Run(0.02f);
+		later.mutevoid();
+		Assert.Equal((true, 0), (laterSound.isPlaying, PlayerPrefs.GetInt("mute")));
 		Application.LoadLevel("MainMenu");
 		Engine.Run(0.02f);
 		Assert.Same(first.gameObject, Assert.Single(Live("Music")));
