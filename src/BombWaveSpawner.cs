@@ -1,4 +1,4 @@
-using System;
+using System.Collections;
 using UnityEngine;
 
 public class BombWaveSpawner : MonoBehaviour
@@ -57,7 +57,7 @@ public class BombWaveSpawner : MonoBehaviour
         box = (GameObject)Resources.Load("prefab/Box1", typeof(GameObject));
         warning = (GameObject)Resources.Load("prefab/Warning", typeof(GameObject));
         bomb = (GameObject)Resources.Load("prefab/Bomb", typeof(GameObject));
-        base.StartCoroutine("row1", 7f);
+        StartCoroutine("row1", 7f);
     }
 
     /// <summary>
@@ -67,133 +67,132 @@ public class BombWaveSpawner : MonoBehaviour
     /// warns at 20.5s and count 11 warns at 23.5s. After that the loop keeps running and spawns
     /// nothing.
     /// </summary>
-    private System.Collections.IEnumerator row1(float someParameter)
+    private IEnumerator row1(float someParameter)
     {
         // Only the first run waits 7s. Later runs start at once, which keeps the 1.5s spacing.
-        if (!this.start)
+        if (!start)
         {
-            this.start = true;
+            start = true;
             yield return new WaitForSeconds(7f);
         }
         // Warnings are placed before the 1s wait and their boxes after it. A pattern's warning and
         // drop branches must test the same count value, because count only changes at the end of
         // the cycle.
-        if (this.count == 11)
+        if (count == 11)
         {
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xone, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xthree, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfour, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfive, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xsix, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xseven, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xeight, this.Ywarning, 1f), base.transform.rotation);
+            Instantiate(warning, new Vector3(Xone, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xtwo, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xthree, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfour, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfive, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xsix, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xseven, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xeight, Ywarning, 1f), transform.rotation);
         }
         // Warns columns one to seven, the same columns the count 5 block fills below. Column eight
         // stays free.
-        if (this.count == 5)
+        if (count == 5)
         {
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xone, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xthree, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfour, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfive, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xsix, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xseven, this.Ywarning, 1f), base.transform.rotation);
+            Instantiate(warning, new Vector3(Xone, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xtwo, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xthree, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfour, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfive, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xsix, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xseven, Ywarning, 1f), transform.rotation);
         }
         // Warns columns two to eight, matching the count 9 block. Column one stays free.
-        if (this.count == 9)
+        if (count == 9)
         {
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xthree, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfour, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfive, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xsix, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xseven, this.Ywarning, 1f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xeight, this.Ywarning, 1f), base.transform.rotation);
+            Instantiate(warning, new Vector3(Xtwo, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xthree, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfour, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xfive, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xsix, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xseven, Ywarning, 1f), transform.rotation);
+            Instantiate(warning, new Vector3(Xeight, Ywarning, 1f), transform.rotation);
         }
         yield return new WaitForSeconds(1f);
         // Fills columns one to four with rows four to seven, column five with rows four to six,
         // column six with rows six and seven, and column seven with row five. This leaves a gap
         // only in column eight.
-        if (this.count == 5)
+        if (count == 5)
         {
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xseven, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yseven, 2f), base.transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xone, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xone, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xone, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xone, Yseven, 2f), transform.rotation);
         }
         // Mirror of the count 5 drop. Column two gets only row five, column three rows six and
         // seven, and columns four to eight rows four to seven, so column one stays clear.
-        if (this.count == 9)
+        if (count == 9)
         {
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xseven, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xseven, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xseven, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xseven, this.Yseven, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xeight, this.Yfour, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xeight, this.Yfive, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xeight, this.Ysix, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xeight, this.Yseven, 2f), base.transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Yseven, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Yfour, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Yfive, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Ysix, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Yseven, 2f), transform.rotation);
         }
         // Added to every Y in the count 11 pattern so these boxes start far above the others and
         // fall for longer. For example, the first box spawns at Y 243 + 1050 = 1293.
         int hight = 1050;
         // Places one box per column, stepping one row down for each column to the left, from
         // column eight at row one to column one at row eight. All eight columns were warned.
-        if (this.count == 11)
+        if (count == 11)
         {
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xeight, this.Yone + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xseven, this.Ytwo + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Ythree + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yfour + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfour, this.Yfive + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xthree, this.Ysix + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yseven + (float)hight, 2f), base.transform.rotation);
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yeight + (float)hight, 2f), base.transform.rotation);
+            Instantiate(box, new Vector3(Xeight, Yone + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xseven, Ytwo + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xsix, Ythree + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfive, Yfour + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xfour, Yfive + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xthree, Ysix + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yseven + hight, 2f), transform.rotation);
+            Instantiate(box, new Vector3(Xone, Yeight + hight, 2f), transform.rotation);
         }
         // This must stay after both branch groups. Moving it earlier would shift the warnings and
         // drops of one pattern onto different counts.
-        this.count++;
+        count++;
         // Restarts by name. With the 1s wait in the cycle, this makes the 1.5s period.
-        base.Invoke("row1void", 0.5f);
-        yield break;
+        Invoke("row1void", 0.5f);
     }
 
     private void row1void()
     {
-        base.StartCoroutine("row1", 0f);
+        StartCoroutine("row1", 0f);
     }
 }

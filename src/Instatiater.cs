@@ -1,4 +1,4 @@
-using System;
+using System.Collections;
 using UnityEngine;
 
 public class Instatiater : MonoBehaviour
@@ -57,11 +57,11 @@ public class Instatiater : MonoBehaviour
     /// </summary>
     private void Start()
     {
-        base.StartCoroutine("row1", 7f);
-        UnityEngine.Object.Instantiate(this.three, new Vector3(207f, 100f, 0f), base.transform.rotation);
-        base.Invoke("twovoid", 2f);
-        base.Invoke("onevoid", 4f);
-        base.Invoke("prefs", 0.5f);
+        StartCoroutine("row1", 7f);
+        Instantiate(three, new Vector3(207f, 100f, 0f), transform.rotation);
+        Invoke("twovoid", 2f);
+        Invoke("onevoid", 4f);
+        Invoke("prefs", 0.5f);
     }
 
     /// <summary>
@@ -70,46 +70,45 @@ public class Instatiater : MonoBehaviour
     /// </summary>
     private void prefs()
     {
-        GameObject gameObject = GameObject.Find("GetPrefs");
-        GetPrefs component = gameObject.GetComponent<GetPrefs>();
-        this.Level = component.level;
-        Debug.Log(this.Level);
+        GameObject prefsObject = GameObject.Find("GetPrefs");
+        GetPrefs gpr = prefsObject.GetComponent<GetPrefs>();
+        Level = gpr.level;
+        Debug.Log(Level);
     }
 
     private void twovoid()
     {
-        UnityEngine.Object.Instantiate(this.two, new Vector3(207f, 100f, 0f), base.transform.rotation);
+        Instantiate(two, new Vector3(207f, 100f, 0f), transform.rotation);
     }
 
     private void onevoid()
     {
-        UnityEngine.Object.Instantiate(this.one, new Vector3(207f, 100f, 0f), base.transform.rotation);
+        Instantiate(one, new Vector3(207f, 100f, 0f), transform.rotation);
     }
 
     /// <summary>
     /// Same timing as the other spawner: a warning, 2s, two boxes in columns five and six, then 1s,
     /// repeating every 3s.
     /// </summary>
-    private System.Collections.IEnumerator row1(float someParameter)
+    private IEnumerator row1(float someParameter)
     {
         // Only the first run waits 7s.
-        if (!this.start)
+        if (!start)
         {
-            this.start = true;
+            start = true;
             yield return new WaitForSeconds(7f);
         }
-        UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xfive, this.Ywarning, 1f), base.transform.rotation);
-        UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xsix, this.Ywarning, 1f), base.transform.rotation);
+        Instantiate(warning, new Vector3(Xfive, Ywarning, 1f), transform.rotation);
+        Instantiate(warning, new Vector3(Xsix, Ywarning, 1f), transform.rotation);
         yield return new WaitForSeconds(2f);
-        UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xfive, this.Yone, 2f), base.transform.rotation);
-        UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xsix, this.Yone, 2f), base.transform.rotation);
+        Instantiate(box, new Vector3(Xfive, Yone, 2f), transform.rotation);
+        Instantiate(box, new Vector3(Xsix, Yone, 2f), transform.rotation);
         // Restarts by name, so the method names must match these strings.
-        base.Invoke("row1void", 1f);
-        yield break;
+        Invoke("row1void", 1f);
     }
 
     private void row1void()
     {
-        base.StartCoroutine("row1", 4f);
+        StartCoroutine("row1", 4f);
     }
 }

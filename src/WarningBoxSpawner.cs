@@ -1,4 +1,4 @@
-using System;
+using System.Collections;
 using UnityEngine;
 
 public class WarningBoxSpawner : MonoBehaviour
@@ -51,43 +51,42 @@ public class WarningBoxSpawner : MonoBehaviour
     {
         box = (GameObject)Resources.Load("prefab/Box1", typeof(GameObject));
         warning = (GameObject)Resources.Load("prefab/Warning", typeof(GameObject));
-        base.StartCoroutine("row1", 7f);
+        StartCoroutine("row1", 7f);
     }
 
     /// <summary>
     /// After the first delay, one cycle is a warning, 2s until the boxes drop, then 1s before the
     /// next cycle: a box every 3s, with the first at about 9s.
     /// </summary>
-    private System.Collections.IEnumerator row1(float someParameter)
+    private IEnumerator row1(float someParameter)
     {
         // The flag makes only the first run wait 7s; restarts through row1void skip the delay.
-        if (!this.start)
+        if (!start)
         {
-            this.start = true;
+            start = true;
             yield return new WaitForSeconds(7f);
         }
-        UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xone, this.Ywarning, 1f), base.transform.rotation);
+        Instantiate(warning, new Vector3(Xone, Ywarning, 1f), transform.rotation);
         // The second column is decided once, before the 2s wait, so its box drops only under its
         // warning.
         bool secondColumn = Time.timeSinceLevelLoad > 15f;
         if (secondColumn)
         {
-            UnityEngine.Object.Instantiate(this.warning, new Vector3(this.Xtwo, this.Ywarning, 1f), base.transform.rotation);
+            Instantiate(warning, new Vector3(Xtwo, Ywarning, 1f), transform.rotation);
         }
         yield return new WaitForSeconds(2f);
-        UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xone, this.Yone, 2f), base.transform.rotation);
+        Instantiate(box, new Vector3(Xone, Yone, 2f), transform.rotation);
         if (secondColumn)
         {
-            UnityEngine.Object.Instantiate(this.box, new Vector3(this.Xtwo, this.Yone, 2f), base.transform.rotation);
+            Instantiate(box, new Vector3(Xtwo, Yone, 2f), transform.rotation);
         }
         // Invoke and StartCoroutine use method names as strings, so renaming row1 or row1void
         // breaks the loop without a compile error.
-        base.Invoke("row1void", 1f);
-        yield break;
+        Invoke("row1void", 1f);
     }
 
     private void row1void()
     {
-        base.StartCoroutine("row1", 4f);
+        StartCoroutine("row1", 4f);
     }
 }
