@@ -212,7 +212,7 @@ public class BombRowSpawner2 : MonoBehaviour {
 
     void randomvoid()
     {
-        Rx = (int)UnityEngine.Random.Range(1, 9);
+        Rx = UnityEngine.Random.Range(1, 9);
         if (Rx == 1)
         {
             Rx = Xone;

@@ -20,11 +20,11 @@ public class BombScript : MonoBehaviour
         // the scene.
         if (ifmenu == false)
         {
-            GameObject h = (GameObject)GameObject.Find("Player(Clone)");
-            PlayerControll c = h.GetComponent<PlayerControll>();
+            GameObject player = GameObject.Find("Player(Clone)");
+            PlayerControll plc = player.GetComponent<PlayerControll>();
             // Slow mode is read once at spawn, so toggling it later does not change this bomb's
             // gravity.
-            slowon = c.slowon;
+            slowon = plc.slowon;
             if (slowon == true)
             {
                 Rigidbody2D rigidbody = gameObject.GetComponent<Rigidbody2D>();

@@ -223,7 +223,7 @@ public class LongPatternRowSpawner : MonoBehaviour {
 
     void randomvoid()
     {
-        Rx = (int)UnityEngine.Random.Range(1, 9);
+        Rx = UnityEngine.Random.Range(1, 9);
         if (Rx == 1)
         {
             Rx = Xone;

@@ -199,7 +199,7 @@ public class PatternRowSpawner : MonoBehaviour {
     void randomvoid()
     {
         // Integer Range excludes the upper bound, giving 1..8.
-        Rx = (int)UnityEngine.Random.Range(1, 9);
+        Rx = UnityEngine.Random.Range(1, 9);
         if (Rx == 1)
         {
             Rx = Xone;
