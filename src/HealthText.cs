@@ -15,8 +15,8 @@ public class HealthText : MonoBehaviour
 	public bool isSlow;
 	
 	
-	GameObject getprefs;
-	PlayerControll prfs;
+	GameObject player;
+	PlayerControll plc;
 	bool start;
 	void Start()
 	{ 
@@ -27,8 +27,8 @@ public class HealthText : MonoBehaviour
 	void set()
 	{ 
 		txt = gameObject.GetComponent<Text>();
-		getprefs = GameObject.Find("Player(Clone)");
-		prfs = getprefs.GetComponent<PlayerControll>();
+		player = GameObject.Find("Player(Clone)");
+		plc = player.GetComponent<PlayerControll>();
 		start = true;
 	}
    
@@ -37,18 +37,18 @@ public class HealthText : MonoBehaviour
 	{
 	    if(isLife == true)
 		{
-		life = prfs.life;
+		life = plc.life;
 		txt.text = "" + life;
 		}
 		if(isStar == true)
 		{
-		star = prfs.star;
+		star = plc.star;
 		// Stars shown against the 3 needed to clear, e.g. "2 / 3".
 		txt.text = "" + star+ " / 3";
 		}
 		if(isSlow == true)
 		{
-		slow = prfs.slow;
+		slow = plc.slow;
 		txt.text = "" + slow;
 		}}}
 

@@ -68,8 +68,8 @@ public class PlayerControll : MonoBehaviour {
 	void prefs()
 	{
 	
-    GameObject Player = GameObject.Find("GetPrefs");
-    GetPrefs gpr= Player.GetComponent<GetPrefs>();
+    GameObject prefsObject = GameObject.Find("GetPrefs");
+    GetPrefs gpr= prefsObject.GetComponent<GetPrefs>();
 	
 	score = gpr.score;
 	slow= gpr.slow;

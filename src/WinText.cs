@@ -12,37 +12,37 @@ public class WinText : MonoBehaviour {
 		plc = player.GetComponent<PlayerControll>();
 		txt = gameObject.GetComponent<Text>();
 		
-		int star = 100;
+		int points = 100;
 		
 		int highestlevelcompleted = PlayerPrefs.GetInt("mlc");
 		int starcount = plc.star;
 		Debug.Log(plc.level);
 		if (highestlevelcompleted == plc.level-1) {
-			if(plc.level <15){star = 100;}
+			if(plc.level <15){points = 100;}
 			// Level 15 exactly matches none of these, so it keeps the initial 100.
-			if(plc.level >15){star = 200;}
-			if(plc.level >30){star = 300;}
-			if(plc.level >45){star = 400;}
-			if(plc.level >60){star = 500;}
+			if(plc.level >15){points = 200;}
+			if(plc.level >30){points = 300;}
+			if(plc.level >45){points = 400;}
+			if(plc.level >60){points = 500;}
 			// Zero stars gives 0 points; one star 100 becomes 33 by integer division; two stars
 			// halve it.
-			if(starcount ==0){star *= 0;}
-			if(starcount == 1){star /= 3;}
-			if(starcount == 2){star /= 2;}
-			int i = PlayerPrefs.GetInt("score");
-			i += star;
+			if(starcount ==0){points *= 0;}
+			if(starcount == 1){points /= 3;}
+			if(starcount == 2){points /= 2;}
+			int score = PlayerPrefs.GetInt("score");
+			score += points;
 			// Points are added even on a failed attempt, but "mlc" only advances on success, so
 			// retries can award again.
 			if(plc.givescore){
-				txt.text = "Great Job you got "+star+" stars!";
+				txt.text = "Great Job you got "+points+" stars!";
 				PlayerPrefs.SetInt("mlc", plc.level);
 			}
 			else{
-				txt.text = "Nice Try you got "+star+" stars!";
+				txt.text = "Nice Try you got "+points+" stars!";
 			}
 			
 			
-			PlayerPrefs.SetInt("score", i);
+			PlayerPrefs.SetInt("score", score);
 		}
 		else{
 			if(plc.givescore){
