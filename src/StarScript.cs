@@ -32,8 +32,7 @@ void OnTriggerEnter2D(Collider2D collider)
 			plc.star++;
 			
 			Animator manim = gameObject.GetComponent<Animator>();
-			int collect = 1;
-		    manim.SetInteger("collect",collect);
+		    manim.SetInteger("collect",1);
 			 Destroy(gameObject, 1f);
 		}
 		
