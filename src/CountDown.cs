@@ -2,14 +2,14 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Floating text that grows, fades through alpha b and removes itself after DestroyTime.
+/// Floating text that grows, fades its alpha and removes itself after DestroyTime.
 /// </summary>
 public class CountDown : MonoBehaviour
 {
 	Text txt;
 	  public float DestroyTime = 2f;
 	 float g = 1;
-	 float b = 1;
+	 float alpha = 1;
 	 public float ChangeSpeed = 1f;
 	 float bDirection;
 	 float gDirection;
@@ -31,7 +31,7 @@ public class CountDown : MonoBehaviour
 	 void Update () {
       // Alpha falls by ChangeSpeed per second. At speed 1 it reaches 0 after 1 s, so with
       // DestroyTime 2 the text is invisible for its last second.
-      b -= Time.deltaTime * ChangeSpeed;
+      alpha -= Time.deltaTime * ChangeSpeed;
 
          Vector3 sc = transform.localScale;
 		 sc.x += Time.deltaTime * ChangeSpeed;
@@ -41,20 +41,20 @@ public class CountDown : MonoBehaviour
       // Each colour flag overwrites the previous one, so the last true flag in this order wins.
       if (ifred == true)
       {
-	      txt.color = new Color(1, 0f, 0, b);
+	      txt.color = new Color(1, 0f, 0, alpha);
       }
 
       if (iforange == true)
       {
-	      txt.color = new Color(1, (148/255f), 0, b);
+	      txt.color = new Color(1, (148/255f), 0, alpha);
       }
       if (ifyellow == true)
       {
-	      txt.color = new Color(236/255f, 1, 0, b);
+	      txt.color = new Color(236/255f, 1, 0, alpha);
       }
       if (ifblack == true)
       {
-	      txt.color = new Color(0, 0, 0, b);
+	      txt.color = new Color(0, 0, 0, alpha);
       }
    
 	 
